@@ -7,7 +7,6 @@ using System.IO;
 using System.Text;
 using BepInEx.Logging;
 using UnityEngine;
-using UnityEngine.Networking;
 
 namespace BepInEx
 {
